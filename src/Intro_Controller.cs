@@ -8,9 +8,10 @@ public class Intro_Controller : MonoBehaviour
 
 	IEnumerator Start ()
 	{
-		// The control buttons stay hidden for the first three seconds.
+		// The control buttons stay hidden for the first three seconds; then the race begins.
 		canvas_buttons.SetActive (false);
 		yield return new WaitForSeconds (3);
 		canvas_buttons.SetActive (true);
+		Controller.can_play = true;
 	}
 }

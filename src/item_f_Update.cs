@@ -27,10 +27,22 @@ public class item_f_Update : MonoBehaviour {
 			if(Controller.player_object_01_item_f == 1){
 				item_f_01.SetActive(true);
 				item_f_02.SetActive(false);
+				item_f_03.SetActive(false);
+				item_f_04.SetActive(false);
+				item_f_05.SetActive(false);
+				item_f_06.SetActive(false);
+				item_f_07.SetActive(false);
+				item_f_08.SetActive(false);
 			}
 			if(Controller.player_object_01_item_f == 2){
 				item_f_01.SetActive(false);
 				item_f_02.SetActive(true);
+				item_f_03.SetActive(false);
+				item_f_04.SetActive(false);
+				item_f_05.SetActive(false);
+				item_f_06.SetActive(false);
+				item_f_07.SetActive(false);
+				item_f_08.SetActive(false);
 			}
 			if(Controller.player_object_01_item_f == 3){
 				item_f_01.SetActive(false);
@@ -108,10 +120,22 @@ public class item_f_Update : MonoBehaviour {
 			if(Controller.player_object_01_item_f == 1){
 				item_f_01.SetActive(true);
 				item_f_02.SetActive(false);
+				item_f_03.SetActive(false);
+				item_f_04.SetActive(false);
+				item_f_05.SetActive(false);
+				item_f_06.SetActive(false);
+				item_f_07.SetActive(false);
+				item_f_08.SetActive(false);
 			}
 			if(Controller.player_object_01_item_f == 2){
 				item_f_01.SetActive(false);
 				item_f_02.SetActive(true);
+				item_f_03.SetActive(false);
+				item_f_04.SetActive(false);
+				item_f_05.SetActive(false);
+				item_f_06.SetActive(false);
+				item_f_07.SetActive(false);
+				item_f_08.SetActive(false);
 			}
 			if(Controller.player_object_01_item_f == 3){
 				item_f_01.SetActive(false);
