@@ -58,7 +58,7 @@ public static class Program
 		GameObject readout = GameObject.Find (name);
 		if (readout == null) return "";
 		if (readout.GetComponent<Text> () != null) return " " + label + " " + readout.GetComponent<Text> ().text;
-		if (readout.GetComponent<Image> () != null) return " " + label + " " + (readout.GetComponent<Image> ().sprite == null ? "-" : readout.GetComponent<Image> ().sprite.name);
+		if (readout.GetComponent<Image> () != null) return " " + label + " " + readout.GetComponent<Image> ().sprite.name;
 		if (name == "Fuel") return " " + label + " " + readout.transform.localScale.y.ToString ("f2");
 		return " " + label + " " + readout.transform.localPosition.x.ToString ("f1");
 	}

@@ -95,7 +95,7 @@ public static class Scenes
 	}
 
 	// A prefab: an inactive object, out of play, whose copies are active.
-	public static GameObject Prefab (string name)
+	static GameObject Prefab (string name)
 	{
 		GameObject prefab = new GameObject (name);
 		prefab.SetActive (false);

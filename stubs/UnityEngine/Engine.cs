@@ -95,7 +95,7 @@ namespace UnityEngine
 
 		static bool Running (MonoBehaviour script)
 		{
-			return script.enabled && script.gameObject.active_in_hierarchy && script.gameObject.components.Contains (script);
+			return script.enabled && script.gameObject.active_in_hierarchy;
 		}
 
 		static bool Under (Transform transform, Transform root)
