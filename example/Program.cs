@@ -32,9 +32,12 @@ public static class Program
 		{
 			Engine.Run (1);
 			// The control buttons show after the intro's 3 s.
-			if (second == 3) Engine.Run (0.1f);
-			if (second == 3) Click ("Canvas_Buttons", "Accelerate_Start");
-			if (second == 3 && mode == 1) Click ("Canvas_Buttons", "Shoot_Start");
+			if (second == 3)
+			{
+				Engine.Run (0.1f);
+				Click ("Canvas_Buttons", "Accelerate_Start");
+				if (mode == 1) Click ("Canvas_Buttons", "Shoot_Start");
+			}
 			Console.WriteLine ("  " + second + " s:" + Hud ("fuel", "Fuel") + Hud ("timer", "Timer_Text") + Hud ("to checkpoint", "Distance_To_CheckPoint")
 				+ Hud ("distance", "Distance") + Hud ("turbo", "Turbo_Score") + Hud ("level", "Level") + Hud ("position", "Position_Image")
 				+ Hud ("progress", "Progress_Bar") + Hud ("challengers", "Challengers_Text") + " speed " + Player.speed.ToString ("f0")

@@ -53,10 +53,10 @@ namespace UnityEngine
 		public static void Key_Down (KeyCode key) { keys_down.Add (key); }
 		public static void Key_Up (KeyCode key) { keys_up.Add (key); }
 
-		// Runs frames of frame_time seconds each for about this many seconds.
-		public static void Run (float seconds, float frame_time = 0.02f)
+		// Runs frames of 0.02 s for about this many seconds.
+		public static void Run (float seconds)
 		{
-			for (int frames = (int) Math.Round (seconds / frame_time); frames > 0; frames--) Frame (frame_time);
+			for (int frames = (int) Math.Round (seconds / 0.02f); frames > 0; frames--) Frame (0.02f);
 		}
 
 		public static void Frame (float seconds)

@@ -32,7 +32,7 @@ namespace UnityEngine
 		// over this frame's Time.deltaTime; velocity carries over between frames.
 		public static float SmoothDamp (float current, float target, ref float currentVelocity, float smoothTime)
 		{
-			double omega = 2 / Math.Max (0.0001, smoothTime);
+			double omega = 2 / smoothTime;
 			double dt = Time.deltaTime;
 			double offset = current - target;
 			double decay = Math.Exp (-omega * dt);
