@@ -17,6 +17,8 @@ public class Player : MonoBehaviour
 	void Start ()
 	{
 		speed = 0;
+		Distance_Controller.distance = 0;
+		Turbo_Score_Controller.turbo_score = 0;
 	}
 
 	void Update ()
@@ -26,13 +28,16 @@ public class Player : MonoBehaviour
 			// Turbo raises the top speed while its bar has fuel left; without it a higher speed
 			// falls back to the top.
 			float top = top_speed;
-			if (Buttons.turbo == true && Buttons.turbo_fill > 0) top = top_speed_turbo;
+			bool turbo = Buttons.turbo == true && Buttons.turbo_fill > 0;
+			if (turbo) top = top_speed_turbo;
 			if (Buttons.accelerate == true) speed += acceleration*Time.deltaTime;
 			if (Buttons.brake == true) speed -= brake_force*Time.deltaTime;
 			if (speed > top) speed = top;
 			if (speed < 0) speed = 0;
 
 			transform.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z + speed*Time.deltaTime);
+			Distance_Controller.distance += speed*Time.deltaTime;
+			if (turbo) Turbo_Score_Controller.turbo_score += speed*Time.deltaTime;
 
 			// One lane a press, however long it is held.
 			if (Buttons.turn_right && !turn_right_held && Player_Position.position < 4) Player_Position.position++;

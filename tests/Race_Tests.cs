@@ -264,10 +264,23 @@ public class Race_Tests : Scene_Test
 		PlayerPrefs.SetInt ("level_gamemode_02", 5);
 		PlayerPrefs.SetInt ("level_gamemode_03", 7);
 		Race (3);
-		Distance_Controller.distance = 12.6f;
-		Turbo_Score_Controller.turbo_score = 2.4f;
-		Engine.Frame (0.02f);
-		Assert.Equal (new[] { "13", "2", "7" }, new[] { "Distance", "Turbo_Score", "Level" }.Select (Text));
+		Transform player = GameObject.Find ("Player").transform;
+		Click ("Canvas_Buttons", "Accelerate_Start");
+		Engine.Run (2);
+		float turbo_from = player.position.z;
+		Click ("Canvas_Buttons", "Turbo_Start");
+		Engine.Run (2);
+		float turbo_to = player.position.z;
+		Click ("Canvas_Buttons", "Turbo_Stop");
+		Click ("Canvas_Buttons", "Brake_Start");
+		Engine.Run (4);
+		Assert.Equal (new[] { player.position.z.ToString ("f0"), (turbo_to - turbo_from).ToString ("f0"), "7" },
+			new[] { "Distance", "Turbo_Score", "Level" }.Select (Text));
+
+		// The next race starts from 0 again.
+		Engine.New_Scene ();
+		Race (3);
+		Assert.Equal (new[] { "0", "0" }, new[] { "Distance", "Turbo_Score" }.Select (Text));
 	}
 
 	[Fact]
