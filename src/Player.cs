@@ -35,9 +35,10 @@ public class Player : MonoBehaviour
 			if (speed > top) speed = top;
 			if (speed < 0) speed = 0;
 
-			transform.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z + speed*Time.deltaTime);
-			Distance_Controller.distance += speed*Time.deltaTime;
-			if (turbo) Turbo_Score_Controller.turbo_score += speed*Time.deltaTime;
+			float metres = speed*Time.deltaTime;
+			transform.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z + metres);
+			Distance_Controller.distance += metres;
+			if (turbo) Turbo_Score_Controller.turbo_score += metres;
 
 			// One lane a press, however long it is held.
 			if (Buttons.turn_right && !turn_right_held && Player_Position.position < 4) Player_Position.position++;
