@@ -23,6 +23,8 @@ public class Position_Controller : MonoBehaviour
 	
 	void Update ()
 	{
+		// Until the lookup in Start has found both cars there is nothing to compare.
+		if (player == null || challenger == null) return;
 		// Being level on z counts as first place.
 		if (player.transform.position.z >= challenger.transform.position.z) position = 1;
 		if (player.transform.position.z < challenger.transform.position.z) position = 2;
