@@ -56,15 +56,15 @@ public class Button_Locker_item_e : UnityEngine.MonoBehaviour
 			locker_item_e_07 = UnityEngine.PlayerPrefs.GetInt("locker_item_e_07");
 			locker_item_e_08 = UnityEngine.PlayerPrefs.GetInt("locker_item_e_08");
 			// The name must match exactly. An overlay named anything else is never removed here.
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_01" && locker_item_e_01 == 1) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_02" && locker_item_e_02 == 1) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_03" && locker_item_e_03 == 1) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_04" && locker_item_e_04 == 1) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_05" && locker_item_e_05 == 1) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_06" && locker_item_e_06 == 1) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_07" && locker_item_e_07 == 1) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_08" && locker_item_e_08 == 1) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
-			yield return new UnityEngine.WaitForSeconds((float)1);
+			if (transform.name == "locker_01" && locker_item_e_01 == 1) Destroy(gameObject);
+			if (transform.name == "locker_02" && locker_item_e_02 == 1) Destroy(gameObject);
+			if (transform.name == "locker_03" && locker_item_e_03 == 1) Destroy(gameObject);
+			if (transform.name == "locker_04" && locker_item_e_04 == 1) Destroy(gameObject);
+			if (transform.name == "locker_05" && locker_item_e_05 == 1) Destroy(gameObject);
+			if (transform.name == "locker_06" && locker_item_e_06 == 1) Destroy(gameObject);
+			if (transform.name == "locker_07" && locker_item_e_07 == 1) Destroy(gameObject);
+			if (transform.name == "locker_08" && locker_item_e_08 == 1) Destroy(gameObject);
+			yield return new UnityEngine.WaitForSeconds(1);
 		}
 	}
 
@@ -83,14 +83,14 @@ public class Button_Locker_item_e : UnityEngine.MonoBehaviour
 			UnityEngine.GameObject.Find("Audio_Controller").SendMessage("Audio_Money", UnityEngine.SendMessageOptions.DontRequireReceiver);
 			// Only this slot's flag is set. The other seven keep the shared static values from the
 			// last once-per-second read.
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_01") locker_item_e_01 = 1;
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_02") locker_item_e_02 = 1;
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_03") locker_item_e_03 = 1;
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_04") locker_item_e_04 = 1;
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_05") locker_item_e_05 = 1;
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_06") locker_item_e_06 = 1;
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_07") locker_item_e_07 = 1;
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_08") locker_item_e_08 = 1;
+			if (transform.name == "locker_01") locker_item_e_01 = 1;
+			if (transform.name == "locker_02") locker_item_e_02 = 1;
+			if (transform.name == "locker_03") locker_item_e_03 = 1;
+			if (transform.name == "locker_04") locker_item_e_04 = 1;
+			if (transform.name == "locker_05") locker_item_e_05 = 1;
+			if (transform.name == "locker_06") locker_item_e_06 = 1;
+			if (transform.name == "locker_07") locker_item_e_07 = 1;
+			if (transform.name == "locker_08") locker_item_e_08 = 1;
 			// All eight keys are written every time, so every slot's saved state is rewritten from
 			// the static fields.
 			UnityEngine.PlayerPrefs.SetInt("locker_item_e_01", locker_item_e_01);
@@ -102,7 +102,7 @@ public class Button_Locker_item_e : UnityEngine.MonoBehaviour
 			UnityEngine.PlayerPrefs.SetInt("locker_item_e_07", locker_item_e_07);
 			UnityEngine.PlayerPrefs.SetInt("locker_item_e_08", locker_item_e_08);
 			// Destroy takes effect at the end of the frame, after the flags above are saved.
-			UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
+			Destroy(gameObject);
 		}
 		else
 		{

@@ -56,15 +56,15 @@ public class Button_Locker_item_f : UnityEngine.MonoBehaviour
 			locker_item_f_07 = UnityEngine.PlayerPrefs.GetInt("locker_item_f_07");
 			locker_item_f_08 = UnityEngine.PlayerPrefs.GetInt("locker_item_f_08");
 			// Only an exact name match counts. Any other name keeps the overlay in place.
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_01" && locker_item_f_01 == 1) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_02" && locker_item_f_02 == 1) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_03" && locker_item_f_03 == 1) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_04" && locker_item_f_04 == 1) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_05" && locker_item_f_05 == 1) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_06" && locker_item_f_06 == 1) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_07" && locker_item_f_07 == 1) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_08" && locker_item_f_08 == 1) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
-			yield return new UnityEngine.WaitForSeconds((float)1);
+			if (transform.name == "locker_01" && locker_item_f_01 == 1) Destroy(gameObject);
+			if (transform.name == "locker_02" && locker_item_f_02 == 1) Destroy(gameObject);
+			if (transform.name == "locker_03" && locker_item_f_03 == 1) Destroy(gameObject);
+			if (transform.name == "locker_04" && locker_item_f_04 == 1) Destroy(gameObject);
+			if (transform.name == "locker_05" && locker_item_f_05 == 1) Destroy(gameObject);
+			if (transform.name == "locker_06" && locker_item_f_06 == 1) Destroy(gameObject);
+			if (transform.name == "locker_07" && locker_item_f_07 == 1) Destroy(gameObject);
+			if (transform.name == "locker_08" && locker_item_f_08 == 1) Destroy(gameObject);
+			yield return new UnityEngine.WaitForSeconds(1);
 		}
 	}
 
@@ -80,14 +80,14 @@ public class Button_Locker_item_f : UnityEngine.MonoBehaviour
 			UnityEngine.GameObject.Find("Audio_Controller").SendMessage("Audio_Money", UnityEngine.SendMessageOptions.DontRequireReceiver);
 			// Sets only this slot's flag. The other seven keep the shared values from the last
 			// once-per-second read.
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_01") locker_item_f_01 = 1;
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_02") locker_item_f_02 = 1;
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_03") locker_item_f_03 = 1;
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_04") locker_item_f_04 = 1;
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_05") locker_item_f_05 = 1;
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_06") locker_item_f_06 = 1;
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_07") locker_item_f_07 = 1;
-			if (((UnityEngine.Object)((UnityEngine.Component)this).transform).name == "locker_08") locker_item_f_08 = 1;
+			if (transform.name == "locker_01") locker_item_f_01 = 1;
+			if (transform.name == "locker_02") locker_item_f_02 = 1;
+			if (transform.name == "locker_03") locker_item_f_03 = 1;
+			if (transform.name == "locker_04") locker_item_f_04 = 1;
+			if (transform.name == "locker_05") locker_item_f_05 = 1;
+			if (transform.name == "locker_06") locker_item_f_06 = 1;
+			if (transform.name == "locker_07") locker_item_f_07 = 1;
+			if (transform.name == "locker_08") locker_item_f_08 = 1;
 			// Writes back all eight keys, not just the one bought.
 			UnityEngine.PlayerPrefs.SetInt("locker_item_f_01", locker_item_f_01);
 			UnityEngine.PlayerPrefs.SetInt("locker_item_f_02", locker_item_f_02);
@@ -98,7 +98,7 @@ public class Button_Locker_item_f : UnityEngine.MonoBehaviour
 			UnityEngine.PlayerPrefs.SetInt("locker_item_f_07", locker_item_f_07);
 			UnityEngine.PlayerPrefs.SetInt("locker_item_f_08", locker_item_f_08);
 			// The overlay is destroyed at the end of the frame, after money and flags are saved.
-			UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
+			Destroy(gameObject);
 		}
 		else
 		{

@@ -86,7 +86,7 @@ public class Button_item_c_locker : MonoBehaviour
                 Destroy(gameObject);
             if (transform.name == "locker_10" && locker_item_c_10 == 1)
                 Destroy(gameObject);
-            yield return new WaitForSeconds((float)1);
+            yield return new WaitForSeconds(1);
         }
     }
 

@@ -85,7 +85,7 @@ public class Button_item_d_locker : MonoBehaviour
                 Destroy(gameObject);
             if (transform.name == "locker_10" && locker_item_d_10 == 1)
                 Destroy(gameObject);
-            yield return new WaitForSeconds((float)1);
+            yield return new WaitForSeconds(1);
         }
     }
 

@@ -42,16 +42,16 @@ public class item_d_update : UnityEngine.MonoBehaviour
 		{
 			// Reading .material gives this renderer its own material instance, so the shared
 			// material asset is not changed.
-			if (Controller.player_object_01_item_d == 1) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_01;
-			if (Controller.player_object_01_item_d == 2) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_02;
-			if (Controller.player_object_01_item_d == 3) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_03;
-			if (Controller.player_object_01_item_d == 4) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_04;
-			if (Controller.player_object_01_item_d == 5) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_05;
-			if (Controller.player_object_01_item_d == 6) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_06;
-			if (Controller.player_object_01_item_d == 7) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_07;
-			if (Controller.player_object_01_item_d == 8) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_08;
-			if (Controller.player_object_01_item_d == 9) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_09;
-			if (Controller.player_object_01_item_d == 10) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_10;
+			if (Controller.player_object_01_item_d == 1) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_01;
+			if (Controller.player_object_01_item_d == 2) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_02;
+			if (Controller.player_object_01_item_d == 3) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_03;
+			if (Controller.player_object_01_item_d == 4) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_04;
+			if (Controller.player_object_01_item_d == 5) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_05;
+			if (Controller.player_object_01_item_d == 6) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_06;
+			if (Controller.player_object_01_item_d == 7) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_07;
+			if (Controller.player_object_01_item_d == 8) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_08;
+			if (Controller.player_object_01_item_d == 9) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_09;
+			if (Controller.player_object_01_item_d == 10) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_10;
 		}
 		StartCoroutine(Update_Item());
 	}
@@ -72,16 +72,16 @@ public class item_d_update : UnityEngine.MonoBehaviour
 				if (Controller.player_object == 0) Controller.player_object = 1;
 				if (Controller.player_object == 1)
 				{
-					if (Controller.player_object_01_item_d == 1) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_01;
-					if (Controller.player_object_01_item_d == 2) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_02;
-					if (Controller.player_object_01_item_d == 3) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_03;
-					if (Controller.player_object_01_item_d == 4) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_04;
-					if (Controller.player_object_01_item_d == 5) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_05;
-					if (Controller.player_object_01_item_d == 6) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_06;
-					if (Controller.player_object_01_item_d == 7) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_07;
-					if (Controller.player_object_01_item_d == 8) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_08;
-					if (Controller.player_object_01_item_d == 9) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_09;
-					if (Controller.player_object_01_item_d == 10) ((UnityEngine.Component)this).GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_10;
+					if (Controller.player_object_01_item_d == 1) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_01;
+					if (Controller.player_object_01_item_d == 2) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_02;
+					if (Controller.player_object_01_item_d == 3) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_03;
+					if (Controller.player_object_01_item_d == 4) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_04;
+					if (Controller.player_object_01_item_d == 5) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_05;
+					if (Controller.player_object_01_item_d == 6) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_06;
+					if (Controller.player_object_01_item_d == 7) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_07;
+					if (Controller.player_object_01_item_d == 8) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_08;
+					if (Controller.player_object_01_item_d == 9) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_09;
+					if (Controller.player_object_01_item_d == 10) GetComponent<UnityEngine.Renderer>().material.mainTexture = item_d_10;
 				}
 			}
 		}
