@@ -11,47 +11,47 @@ public class Button_item_b : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Set()
 	{
-		if (base.transform.name == "button_01")
+		if (transform.name == "button_01")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_b", 1);
 		}
-		if (base.transform.name == "button_02")
+		if (transform.name == "button_02")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_b", 2);
 		}
-		if (base.transform.name == "button_03")
+		if (transform.name == "button_03")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_b", 3);
 		}
-		if (base.transform.name == "button_04")
+		if (transform.name == "button_04")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_b", 4);
 		}
-		if (base.transform.name == "button_05")
+		if (transform.name == "button_05")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_b", 5);
 		}
-		if (base.transform.name == "button_06")
+		if (transform.name == "button_06")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_b", 6);
 		}
-		if (base.transform.name == "button_07")
+		if (transform.name == "button_07")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_b", 7);
 		}
-		if (base.transform.name == "button_08")
+		if (transform.name == "button_08")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_b", 8);
 		}
-		if (base.transform.name == "button_09")
+		if (transform.name == "button_09")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_b", 9);
 		}
-		if (base.transform.name == "button_10")
+		if (transform.name == "button_10")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_b", 10);
 		}
-		UnityEngine.MonoBehaviour.print(base.transform.name);
+		print(transform.name);
 		// Find returns null if no Audio_Controller object exists, so this throws;
 		// DontRequireReceiver only ignores a missing Audio_Paint method.
 		UnityEngine.GameObject.Find("Audio_Controller").SendMessage("Audio_Paint", UnityEngine.SendMessageOptions.DontRequireReceiver);

@@ -11,43 +11,43 @@ public class Button_item_c : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Set()
 	{
-		if (base.transform.name == "button_01")
+		if (transform.name == "button_01")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_c", 1);
 		}
-		if (base.transform.name == "button_02")
+		if (transform.name == "button_02")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_c", 2);
 		}
-		if (base.transform.name == "button_03")
+		if (transform.name == "button_03")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_c", 3);
 		}
-		if (base.transform.name == "button_04")
+		if (transform.name == "button_04")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_c", 4);
 		}
-		if (base.transform.name == "button_05")
+		if (transform.name == "button_05")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_c", 5);
 		}
-		if (base.transform.name == "button_06")
+		if (transform.name == "button_06")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_c", 6);
 		}
-		if (base.transform.name == "button_07")
+		if (transform.name == "button_07")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_c", 7);
 		}
-		if (base.transform.name == "button_08")
+		if (transform.name == "button_08")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_c", 8);
 		}
-		if (base.transform.name == "button_09")
+		if (transform.name == "button_09")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_c", 9);
 		}
-		if (base.transform.name == "button_10")
+		if (transform.name == "button_10")
 		{
 			UnityEngine.PlayerPrefs.SetInt("player_object_01_item_c", 10);
 		}

@@ -17,6 +17,6 @@ public class Button_item_e : UnityEngine.MonoBehaviour
 		Controller.player_object_01_item_e = item_e;
 		UnityEngine.PlayerPrefs.SetInt("player_object_01_item_e", Controller.player_object_01_item_e);
 		UnityEngine.GameObject.Find("Audio_Controller").SendMessage("Audio_Tune", UnityEngine.SendMessageOptions.DontRequireReceiver);
-		UnityEngine.MonoBehaviour.print(Controller.player_object_01_item_e.ToString());
+		print(Controller.player_object_01_item_e.ToString());
 	}
 }
