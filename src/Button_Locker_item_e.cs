@@ -72,7 +72,7 @@ public class Button_Locker_item_e : UnityEngine.MonoBehaviour
 	{
 		// Having exactly the price is enough. With price 5000, a balance of 5000 is accepted and
 		// leaves 0.
-		if (!(Controller.money < price))
+		if (Controller.money >= price)
 		{
 			// money is int and price is float, so the result is cast back. For example, 7300 -
 			// 5000 gives 2300.

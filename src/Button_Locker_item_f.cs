@@ -71,7 +71,7 @@ public class Button_Locker_item_f : UnityEngine.MonoBehaviour
 	public virtual void Unlock()
 	{
 		// A balance equal to the price passes. With price 5000, 5000 money leaves 0 after buying.
-		if (!(Controller.money < price))
+		if (Controller.money >= price)
 		{
 			// The float result is cast to int. For example, 12000 - 5000 gives 7000.
 			Controller.money = (int)(Controller.money - price);
