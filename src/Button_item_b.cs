@@ -1,10 +1,6 @@
 [System.Serializable]
 public class Button_item_b : UnityEngine.MonoBehaviour
 {
-	public Button_item_b()
-	{
-	}
-
 	/// <summary>
 	/// Maps the exact GameObject name button_01..button_10 to choice 1..10 under
 	/// player_object_01_item_b; any other name saves nothing but still logs and plays the sound.
@@ -55,9 +51,5 @@ public class Button_item_b : UnityEngine.MonoBehaviour
 		// Find returns null if no Audio_Controller object exists, so this throws;
 		// DontRequireReceiver only ignores a missing Audio_Paint method.
 		UnityEngine.GameObject.Find("Audio_Controller").SendMessage("Audio_Paint", UnityEngine.SendMessageOptions.DontRequireReceiver);
-	}
-
-	public virtual void Main()
-	{
 	}
 }

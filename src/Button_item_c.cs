@@ -1,10 +1,6 @@
 [System.Serializable]
 public class Button_item_c : UnityEngine.MonoBehaviour
 {
-	public Button_item_c()
-	{
-	}
-
 	/// <summary>
 	/// Same mapping as Button_item_b but under player_object_01_item_c: exact names
 	/// button_01..button_10 store 1..10; other names store nothing yet still play the sound.
@@ -54,9 +50,5 @@ public class Button_item_c : UnityEngine.MonoBehaviour
 		// Throws if no Audio_Controller object is found; a missing Audio_Paint receiver is
 		// ignored.
 		UnityEngine.GameObject.Find("Audio_Controller").SendMessage("Audio_Paint", UnityEngine.SendMessageOptions.DontRequireReceiver);
-	}
-
-	public virtual void Main()
-	{
 	}
 }

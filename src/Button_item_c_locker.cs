@@ -44,10 +44,6 @@ public class Button_item_c_locker : MonoBehaviour
         price = 5000;
     }
 
-    static Button_item_c_locker()
-    {
-    }
-
     /// <summary>
     /// Polls once a second for as long as the padlock exists. PlayerPrefs.GetInt returns 0 for a
     /// missing key, so an item never bought stays locked.
@@ -143,9 +139,5 @@ public class Button_item_c_locker : MonoBehaviour
             GameObject.Find("Audio_Controller").SendMessage("Audio_Cant", SendMessageOptions.DontRequireReceiver);
             GameObject.Find("Shop").SendMessage("Shop", SendMessageOptions.DontRequireReceiver);
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -8,10 +8,6 @@ using System;
 [Serializable]
 public class Button_item_d : MonoBehaviour
 {
-    public Button_item_d()
-    {
-    }
-
     public virtual void Set()
     {
         if (transform.name == "button_01")
@@ -36,9 +32,5 @@ public class Button_item_d : MonoBehaviour
             PlayerPrefs.SetInt("player_object_01_item_d", 10);
         // The paint sound plays even when no name matched.
         GameObject.Find("Audio_Controller").SendMessage("Audio_Paint", SendMessageOptions.DontRequireReceiver);
-    }
-
-    public virtual void Main()
-    {
     }
 }

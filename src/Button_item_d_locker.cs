@@ -43,10 +43,6 @@ public class Button_item_d_locker : MonoBehaviour
         price = 5000;
     }
 
-    static Button_item_d_locker()
-    {
-    }
-
     /// <summary>
     /// Polls once a second while the padlock exists. A missing key reads as 0, so an item never
     /// bought stays locked.
@@ -142,9 +138,5 @@ public class Button_item_d_locker : MonoBehaviour
             GameObject.Find("Audio_Controller").SendMessage("Audio_Cant", SendMessageOptions.DontRequireReceiver);
             GameObject.Find("Shop").SendMessage("Shop", SendMessageOptions.DontRequireReceiver);
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

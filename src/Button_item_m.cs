@@ -24,9 +24,4 @@ public class Button_item_m : MonoBehaviour
     // Throws if no Audio_Controller object exists; a missing receiver is ignored.
     GameObject.Find("Audio_Controller").SendMessage("Audio_Tune", SendMessageOptions.DontRequireReceiver);
   } //Set
-
-  public virtual void Main()
-  {
-  } //Main
-
 }

@@ -29,11 +29,6 @@ public class item_b_Update : UnityEngine.MonoBehaviour
 	[System.NonSerialized]
 	public static int random_texture = 1;
 
-	public item_b_Update()
-	{
-		material_number = 0;
-	}
-
 	/// <summary>
 	/// Runs as a coroutine: after a 0.01 s wait it applies Controller.player_object_01_item_b as it
 	/// stands, without reading prefs.
@@ -124,9 +119,5 @@ public class item_b_Update : UnityEngine.MonoBehaviour
 		{
 			GetComponent<UnityEngine.Renderer>().material.mainTexture = item_b_10;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -24,10 +24,6 @@ public class item_c_update : MonoBehaviour
     [NonSerialized]
     public static int random_texture = 1;
 
-    public item_c_update()
-    {
-    }
-
     public virtual IEnumerator Start()
     {
         // Reads Controller's static fields only after a short delay, not on the first frame.
@@ -102,9 +98,5 @@ public class item_c_update : MonoBehaviour
                 }
             }
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }
