@@ -23,23 +23,23 @@ public class Player_Position : MonoBehaviour //This script is for the movement s
 		if(position == 1)
 		{
 			// Only x is eased toward the lane; y and z are copied unchanged every frame.
-			float btnPress01 = Mathf.SmoothDamp(transform.position.x, position_01, ref yVelocity, smoothTime);
-			transform.position = new Vector3(btnPress01, transform.position.y, transform.position.z);
+			float x = Mathf.SmoothDamp(transform.position.x, position_01, ref yVelocity, smoothTime);
+			transform.position = new Vector3(x, transform.position.y, transform.position.z);
 		}
 		if(position == 2)
 		{
-			float btnPress02 = Mathf.SmoothDamp(transform.position.x, position_02, ref yVelocity, smoothTime);
-			transform.position = new Vector3(btnPress02, transform.position.y, transform.position.z);
+			float x = Mathf.SmoothDamp(transform.position.x, position_02, ref yVelocity, smoothTime);
+			transform.position = new Vector3(x, transform.position.y, transform.position.z);
 		}
 		if(position == 3)
 		{
-			float btnPress03 = Mathf.SmoothDamp(transform.position.x, position_03, ref yVelocity, smoothTime);
-			transform.position = new Vector3(btnPress03, transform.position.y, transform.position.z);
+			float x = Mathf.SmoothDamp(transform.position.x, position_03, ref yVelocity, smoothTime);
+			transform.position = new Vector3(x, transform.position.y, transform.position.z);
 		}
 		if(position == 4)
 		{
-			float btnPress04 = Mathf.SmoothDamp(transform.position.x, position_04, ref yVelocity, smoothTime);
-			transform.position = new Vector3(btnPress04, transform.position.y, transform.position.z);
+			float x = Mathf.SmoothDamp(transform.position.x, position_04, ref yVelocity, smoothTime);
+			transform.position = new Vector3(x, transform.position.y, transform.position.z);
 		}
 	}
 }

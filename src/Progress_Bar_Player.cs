@@ -33,12 +33,10 @@ public class Progress_Bar_Player : MonoBehaviour
 			print (GetComponent <RectTransform>().localPosition.x.ToString());
 			yield return new WaitForSeconds(0.1f);
 
-			var speed = Player.speed;
-
 			// Advances by speed/variation every 0.1 s. Example: level 2 gives 120, so a speed of
 			// 120 moves 1 unit per tick.
 			if (Controller.can_play == true) GetComponent<RectTransform> ().localPosition = new Vector3 (
-				GetComponent<RectTransform> ().localPosition.x + speed/variation,
+				GetComponent<RectTransform> ().localPosition.x + Player.speed/variation,
 				GetComponent<RectTransform> ().localPosition.y,
 				GetComponent<RectTransform> ().localPosition.z);
 
