@@ -18,10 +18,10 @@ public class Button_item_l : MonoBehaviour
     if (Controller.player_object == 1)
     {
       Controller.player_object_01_item_l = item_l;
-    } //if
+    }
     // Saved for any player, so if player_object isn't 1 this re-stores the current stored value.
     PlayerPrefs.SetInt("player_object_01_item_l", Controller.player_object_01_item_l);
     // Throws if no Audio_Controller object exists; a missing receiver is ignored.
     GameObject.Find("Audio_Controller").SendMessage("Audio_Tune", SendMessageOptions.DontRequireReceiver);
-  } //Set
+  }
 }
